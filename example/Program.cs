@@ -87,7 +87,7 @@ public static class Play {
 			Console.WriteLine("badge: " + Picture("final_a"));
 	}
 
-	static string Picture(string name) {
+	public static string Picture(string name) {
 		return GameObject.Find(name).GetComponent<Image>().sprite?.name ?? "none";
 	}
 }

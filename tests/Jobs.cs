@@ -27,15 +27,11 @@ public class Jobs {
 		return log.ToString().Split('\n').Count(l => l == "ad shown: YOUR_AD_UNIT_ID");
 	}
 
-	static string Picture(string name) {
-		return GameObject.Find(name).GetComponent<Image>().sprite.name;
-	}
-
 	[Fact]
 	public void QuizAdvancesAndEndsOnTheHighestType() {
 		Play.Step("2");
 		Assert.Equal("В торговом центре я обычно:", GameObject.Find("question_text").GetComponent<Text>().text);
-		Assert.Equal("var2", Picture("v5button"));
+		Assert.Equal("var2", Play.Picture("v5button"));
 		for (int k = 1; k < 12; k++)
 			Play.Step("2");
 		Assert.Equal(5, game.finalresult);
@@ -54,7 +50,7 @@ public class Jobs {
 	public void FinalScreenSavesAndShowsTheResult() {
 		Answer("4");
 		Assert.Contains("saved hiscore = 8", log.ToString());
-		Assert.Equal("ach9", Picture("final_a"));
+		Assert.Equal("ach9", Play.Picture("final_a"));
 	}
 
 	[Fact]

@@ -57,7 +57,7 @@ public class FinalScript : MonoBehaviour {
 		Description = aboutText[finalresult];
 		// Only valid for indexes 0 to 9, which is the range GameScript can produce.
 		ImageUrl = aboutPic[finalresult];
-		Application.OpenURL("https://m.vk.com/share.php?url="+ApplicationLink + "&title=Я прошел Видео Блогер Тест. Мой результат: " + Description + " " + ImageUrl + "&description=Я прошел Видео Блогер Тест. Мой результат: " + Description + "&image=" + ImageUrl);
+		Application.OpenURL("https://m.vk.com/share.php?url="+System.Uri.EscapeDataString(ApplicationLink) + "&title=" + System.Uri.EscapeDataString("Я прошел Видео Блогер Тест. Мой результат: " + Description + " " + ImageUrl) + "&description=" + System.Uri.EscapeDataString("Я прошел Видео Блогер Тест. Мой результат: " + Description) + "&image=" + System.Uri.EscapeDataString(ImageUrl));
 	}
 
 	void Update () {

@@ -57,7 +57,7 @@ public class Jobs {
 	public void ShareCarriesTheTypeAndItsPicture() {
 		Answer("2");
 		Play.Step("share");
-		Assert.Contains("Мой результат: Техно-блог https://pp.vk.me/c638016/v638016530/e8a4/tt5zdvwGSjI.jpg", log.ToString());
+		Assert.Contains(Uri.EscapeDataString("Мой результат: Техно-блог https://pp.vk.me/c638016/v638016530/e8a4/tt5zdvwGSjI.jpg"), log.ToString());
 	}
 
 	[Fact]

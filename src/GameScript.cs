@@ -40,7 +40,7 @@ public class GameScript : MonoBehaviour {
 	Image v3image;
 	Image v4image;
 	Image v5image;
-	string[] q_text = new string[] {"Что для тебя " + "youtube" + "?",
+	string[] q_text = new string[] {"Что для тебя youtube?",
 		"В торговом центре я обычно:",
 		"Если я опаздываю, то обычно потому-что...",
 		"Идеальный подарок - это...",

@@ -19,7 +19,7 @@ public class Jobs {
 	}
 
 	void Answer(string n) {
-		for (int k = 0; k < 12; k++)
+		for (int k = 0; k < game.total_q; k++)
 			Play.Step(n);
 	}
 
@@ -32,7 +32,7 @@ public class Jobs {
 		Play.Step("2");
 		Assert.Equal("В торговом центре я обычно:", GameObject.Find("question_text").GetComponent<Text>().text);
 		Assert.Equal("var2", Play.Picture("v5button"));
-		for (int k = 1; k < 12; k++)
+		for (int k = 1; k < game.total_q; k++)
 			Play.Step("2");
 		Assert.Equal(5, game.finalresult);
 		Assert.Contains("load scene Final_screen", log.ToString());
